@@ -27,8 +27,6 @@ namespace LorriLia.OpenSource.StyleFix
                 doc.XmlResolver = null;
                 doc.Load(projectPath);
                 XPathNavigator root = doc.DocumentElement.CreateNavigator();
-                // The navigator moves among the root's siblings, not into the project's children,
-                // so this scan only sees Import elements outside the root.
                 root.MoveToNext();
                 root.MoveToFirstChild(); // first child is always ProjectGroup
 
@@ -49,7 +47,6 @@ namespace LorriLia.OpenSource.StyleFix
                 if (!foundStyleCop)
                 {
                     root.MoveToParent(); // parent is the Project
-                    root.MoveToParent(); // parent is the root
 
                     // When no StyleCop import is found, an Import of the StyleCop v4.3 targets
                     // file is appended.
@@ -125,7 +122,7 @@ namespace LorriLia.OpenSource.StyleFix
                     {
                         // The first attribute is assumed to be Include.
                         nav.MoveToFirstAttribute();
-                        string attr = nav.Value;
+                        string attr = nav.Value.Replace('\\', Path.DirectorySeparatorChar);
                         // A file with no ExcludeFromStyleCop child counts as included; only the
                         // exact text "true" counts as excluded.
                         hashExcluded[attr.ToLower()] = false;
@@ -155,7 +152,7 @@ namespace LorriLia.OpenSource.StyleFix
                         nav.MoveToFirstAttribute();
                         // Include paths are relative, so they are joined to the project folder and
                         // compared without regard to case.
-                        string attr = folderPath + "\\" + nav.Value;
+                        string attr = folderPath + Path.DirectorySeparatorChar + nav.Value.Replace('\\', Path.DirectorySeparatorChar);
                         nav.MoveToParent();
 
                         if (attr.ToLower() != filePath.ToLower())

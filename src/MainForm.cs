@@ -168,30 +168,33 @@ namespace LorriLia.OpenSource.StyleFix
                 saRecord = file.Split(":".ToCharArray());
                 if (saRecord.Length > 3 && saRecord[2].Trim().StartsWith("SA")) //currently handling only SAXXXX, not EXXXX nor LXXX warnings
                 {
+                    int parenthesisPos = saRecord[0].IndexOf("("); // has begin # and end ) number
+                    filePath = saRecord[0].Substring(0, parenthesisPos).Trim() ; //remove any trailing white space.
+                    // When the path changes, the warnings gathered so far belong to the
+                    // previous file and are applied before starting a new list.
+                    if (filePath != currentFileName)
+                    {
+                        if (lsab.Count > 0)
+                        {
+                            ProcessFile(currentFileName, iTotalViolations, iViolationToBeFixed);
+                            lsab = new List<SAObject>();
+                            Application.DoEvents();
+                        }
+                        iTotalViolations = 0;
+                        iViolationToBeFixed = 0;
+                        currentFileName = filePath;
+                    }
                     iTotalViolations++;
                     // The found count covers every SA warning, but only allowed ids are collected
                     // and counted as fixed.
                     if (configure.IsSAAllowed(saRecord[2].Trim()))
                     {
                         iViolationToBeFixed++;
-                        int parenthesisPos = saRecord[0].IndexOf("("); // has begin # and end ) number
-                        filePath = saRecord[0].Substring(0, parenthesisPos).Trim() ; //remove any trailing white space.
-                        // When the path changes, the warnings gathered so far belong to the
-                        // previous file and are applied before starting a new list.
-                        if (filePath != currentFileName && currentFileName != string.Empty)
-                        {
-                            ProcessFile(currentFileName, iTotalViolations, iViolationToBeFixed);
-                            lsab = new List<SAObject>();
-                            Application.DoEvents();
-                            iTotalViolations = 0;
-                            iViolationToBeFixed = 0;
-                        }
                         // Takes the number between "(" and the first comma, e.g. "Foo.cs(12,5)"
                         // gives 12.
                         lineNumber = Convert.ToInt32(saRecord[0].Substring(parenthesisPos + 1, saRecord[0].IndexOf(",") - parenthesisPos - 1));
                         saObject = new SAObject(filePath, saRecord[2].Trim(), lineNumber, saRecord[3].Trim());
                         lsab.Add(saObject);
-                        currentFileName = filePath;
                     }
                 }
             }
@@ -209,7 +212,7 @@ namespace LorriLia.OpenSource.StyleFix
             bool fileChecked = false;
             // The path from the warning is joined to the project folder and compared without
             // regard to case.
-            string filePath = new DirectoryInfo(Path.GetDirectoryName(txtFolder.Text)) + "\\" + fileName;
+            string filePath = new DirectoryInfo(Path.GetDirectoryName(txtFolder.Text)) + Path.DirectorySeparatorChar.ToString() + fileName.Replace('\\', Path.DirectorySeparatorChar);
 
             // find the state of the checkbox
             for (int i = 0; i < filesListBox.Items.Count; i++)
