@@ -15,7 +15,7 @@ namespace LorriLia.OpenSource.StyleFix
         {
             InitializeComponent();
 
-            if (!string.IsNullOrEmpty(txtFolder.Text = LorriLia.OpenSource.StyleFix.Properties.Settings.Default.Project))
+            if (File.Exists(txtFolder.Text = LorriLia.OpenSource.StyleFix.Properties.Settings.Default.Project))
             {
                 PopulateFileListBox();
             }
@@ -105,10 +105,10 @@ namespace LorriLia.OpenSource.StyleFix
             string selectedVersion = System.Environment.GetEnvironmentVariable("SystemRoot") + @"\Microsoft.Net\Framework\v2.0.50727";
             // The build runs with the v2.0.50727 framework folder as the tools path and the
             // StyleCop target, and blocks until it returns its output.
-            util.Run(selectedVersion, "msbuild.exe ", projectFileName + " /t:StyleCop /p:MSBuildToolsPath=" + selectedVersion, true);
+            util.Run(selectedVersion, "msbuild.exe ", "\"" + projectFileName + "\" /t:StyleCop /p:MSBuildToolsPath=" + selectedVersion, true);
             // On failure an empty string is returned, so the caller parses no warnings and
             // rewrites nothing.
-            if (util.Output.IndexOf("Build Failed") > -1)
+            if (util.Output.IndexOf("Build Failed", StringComparison.OrdinalIgnoreCase) > -1)
             {
                 txtOutput.Text += "Build Failed.";
                 return string.Empty;

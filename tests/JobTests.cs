@@ -39,6 +39,9 @@ namespace LorriLia.OpenSource.StyleFix.Tests
             Assert.Equal(CheckState.Indeterminate, State(files, project, "Foo.cs"));
             Assert.Equal(CheckState.Indeterminate, State(files, project, "Sub/Bar.cs"));
             Assert.Contains("*** File not in hashtable: Extra.cs", Field<TextBox>(form, "txtOutput").Text);
+
+            Directory.Delete(Path.GetDirectoryName(project), true);
+            Assert.Empty(Field<CheckedListBox>(Open(project), "filesListBox").Items);
         }
 
         [Fact]
@@ -177,12 +180,12 @@ namespace LorriLia.OpenSource.StyleFix.Tests
         }
 
         /// <summary>
-        /// A project compiling Foo.cs and Sub\Bar.cs, the latter with the given flag; its folder
+        /// A project in a folder whose name holds a space, compiling Foo.cs and Sub\Bar.cs, the latter with the given flag; its folder
         /// also holds a designer file and a file that it doesn't compile.
         /// </summary>
         static string MakeProject(string barFlag)
         {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string folder = Path.Combine(Path.GetTempPath(), "Style Fix " + Path.GetRandomFileName());
             Directory.CreateDirectory(Path.Combine(folder, "Sub"));
             File.WriteAllText(Path.Combine(folder, "Foo.cs"), Foo);
             File.WriteAllText(Path.Combine(folder, "Sub/Bar.cs"), Bar);

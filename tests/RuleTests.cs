@@ -26,6 +26,20 @@ namespace LorriLia.OpenSource.StyleFix.Tests
         }
 
         [Fact]
+        public void FixesKeepStatementHeadsAndUsingStatements()
+        {
+            string input = "namespace Demo\n{\n    using System.Text; \n    using System;\n\n    public class A\n    {\n        public void B()\n        {\n            while (true) { return; }\n            using (StringReader reader = new StringReader(\"a\"))\n            {\n            }\n        }\n    }\n}\n";
+            List<SAObject> warnings = new List<SAObject>();
+            warnings.Add(new SAObject("A.cs", "SA1210", 3, "Using directives must be sorted alphabetically by the namespaces."));
+            warnings.Add(new SAObject("A.cs", "SA1501", 10, "A statement must not be placed on a single line."));
+
+            string output = string.Join("|", Array.ConvertAll(new StyleFix(input, warnings, "A.cs").OutputFileContent().Split('\n'), line => line.Trim()));
+
+            Assert.Contains("{|using System;|using System.Text;||public class A|", output);
+            Assert.Contains("|while (true)|{|return;|}|using (StringReader reader = new StringReader(\"a\"))|{|}|", output);
+        }
+
+        [Fact]
         public void HeaderIsLeftOutWithoutACompanyName()
         {
             Settings.Default.CompanyName = string.Empty;

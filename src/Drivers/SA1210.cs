@@ -7,8 +7,8 @@ namespace LorriLia.OpenSource.StyleFix.Drivers
     {
         public static void Run(ref List<string> outputFileLines)
         {
-            // Gathers every using line, sorts them and puts them back as one block where the first
-            // one was found.
+            // Gathers every using directive line, leaving using statements alone, sorts them and puts
+            // them back as one block where the first one was found.
             List<string> usingList = new List<string>();
             string sWhiteSpaceTrim;
             int whitespaceIndex = -1;
@@ -18,10 +18,10 @@ namespace LorriLia.OpenSource.StyleFix.Drivers
             for (int i = outputFileLines.Count - 1; i >= 0; i--)
             {
                 sWhiteSpaceTrim = outputFileLines[i].Trim();
-                if (sWhiteSpaceTrim.StartsWith("using "))
+                if (sWhiteSpaceTrim.StartsWith("using ") && !sWhiteSpaceTrim.StartsWith("using ("))
                 {
                     // Drops the final character, which is taken to be the semicolon.
-                    usingList.Add(outputFileLines[i].Substring(0, outputFileLines[i].Length - 1).Trim()); // remove the trailing ;
+                    usingList.Add(sWhiteSpaceTrim.Substring(0, sWhiteSpaceTrim.Length - 1).Trim()); // remove the trailing ;
                     outputFileLines.RemoveAt(i);
                     whitespaceIndex = i;
                 }

@@ -21,8 +21,8 @@ namespace LorriLia.OpenSource.StyleFix.Drivers
 
             string output = string.Empty;
 
-            // The head before the brace is kept only when it starts with "if".
-            if (splitInput[0].Trim().StartsWith("if"))
+            // The head before the brace, such as an if, while or method header, is kept.
+            if (splitInput[0].Trim() != string.Empty)
             {
                 output += splitInput[0] + Environment.NewLine;
             }
