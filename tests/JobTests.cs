@@ -180,8 +180,9 @@ namespace LorriLia.OpenSource.StyleFix.Tests
         }
 
         /// <summary>
-        /// A project in a folder whose name holds a space, compiling Foo.cs and Sub\Bar.cs, the latter with the given flag; its folder
-        /// also holds a designer file and a file that it doesn't compile.
+        /// A project in a folder whose name holds a space, compiling Foo.cs and Sub\Bar.cs, the
+        /// latter with the given flag; its folder also holds a designer file and a file that it
+        /// doesn't compile.
         /// </summary>
         static string MakeProject(string barFlag)
         {

@@ -7,8 +7,8 @@ namespace LorriLia.OpenSource.StyleFix.Drivers
     {
         public static void Run(ref List<string> outputFileLines)
         {
-            // Gathers every using directive line, leaving using statements alone, sorts them and puts
-            // them back as one block where the first one was found.
+            // Gathers every using directive line, leaving using statements alone, sorts them and
+            // puts them back as one block where the first one was found.
             List<string> usingList = new List<string>();
             string sWhiteSpaceTrim;
             int whitespaceIndex = -1;

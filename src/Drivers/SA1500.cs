@@ -21,8 +21,8 @@ namespace LorriLia.OpenSource.StyleFix.Drivers
                 inputTrimPostfix = string.Format(output, matcher.Groups[1].Value, matcher.Groups[2].Value, Environment.NewLine, matcher.Groups[3].Value.Trim());
             }
 
-            // Text ending in a brace: the brace moves to its own line, at the line's indentation. It
-            // runs on the result of the step above, so both fixes can apply.
+            // Text ending in a brace: the brace moves to its own line, at the line's indentation.
+            // It runs on the result of the step above, so both fixes can apply.
             re = new Regex(@"^(\s+)(.+)(\{|\})$");
             matcher = re.Match(inputTrimPostfix);
             if (matcher.Success)
