@@ -15,7 +15,7 @@ namespace LorriLia.OpenSource.StyleFix
 
         private void InitializeComponent()
         {
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.txtFolder = new System.Windows.Forms.TextBox();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.txtOutput = new System.Windows.Forms.TextBox();
@@ -30,16 +30,16 @@ namespace LorriLia.OpenSource.StyleFix
             this.label2 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // button1
+            // btnCancel
             // 
-            this.button1.Location = new System.Drawing.Point(593, 421);
-            this.button1.Margin = new System.Windows.Forms.Padding(4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(100, 28);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Cancel";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.Button1_Click);
+            this.btnCancel.Location = new System.Drawing.Point(593, 421);
+            this.btnCancel.Margin = new System.Windows.Forms.Padding(4);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(100, 28);
+            this.btnCancel.TabIndex = 2;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
             // 
             // txtFolder
             // 
@@ -181,7 +181,7 @@ namespace LorriLia.OpenSource.StyleFix
             this.Controls.Add(this.txtOutput);
             this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.txtFolder);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnCancel);
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "MainForm";
             this.Text = "StyleFix (Beta)";
@@ -189,7 +189,7 @@ namespace LorriLia.OpenSource.StyleFix
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.TextBox txtFolder;
         private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.TextBox txtOutput;

@@ -23,7 +23,7 @@ namespace LorriLia.OpenSource.StyleFix
             configure = new Configure();
         }
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void BtnCancel_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }

@@ -170,7 +170,7 @@ namespace LorriLia.OpenSource.StyleFix.Tests
             Thread thread = new Thread(() =>
             {
                 MainForm form = new MainForm();
-                form.Shown += (sender, e) => Field<Button>(form, "button1").PerformClick();
+                form.Shown += (sender, e) => Field<Button>(form, "btnCancel").PerformClick();
                 Application.Run(form);
             });
             thread.SetApartmentState(ApartmentState.STA);
