@@ -11,7 +11,7 @@ namespace LorriLia.OpenSource.StyleFix
         const string Namespace = @"http://schemas.microsoft.com/developer/msbuild/2003";
         static string folderPath;
 
-        public static string ModifyProjectFile(string projectPath, string filePath, bool IsExclude)
+        public static string ModifyProjectFile(string projectPath, string filePath, bool isExclude)
         {
             folderPath = System.IO.Path.GetDirectoryName(projectPath);
             // A read-only project is reported and left unchanged.
@@ -63,7 +63,7 @@ namespace LorriLia.OpenSource.StyleFix
                     {
                         if (root.Name == "ItemGroup")
                         {
-                            ProcessItemGroupNode(root, filePath, IsExclude);
+                            ProcessItemGroupNode(root, filePath, isExclude);
                         }
                     } while (root.MoveToNext());
 

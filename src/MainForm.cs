@@ -8,7 +8,7 @@ namespace LorriLia.OpenSource.StyleFix
 {
     public partial class MainForm : Form
     {
-        List<SAObject> lsab;
+        List<SAObject> saList;
         Configure configure;
 
         public MainForm()
@@ -143,7 +143,7 @@ namespace LorriLia.OpenSource.StyleFix
             fileList.Sort();
             sr.Close();
 
-            lsab = new List<SAObject>();
+            saList = new List<SAObject>();
             string[] saRecord;
             string currentFileName = string.Empty;
             SAObject saObject;
@@ -174,10 +174,10 @@ namespace LorriLia.OpenSource.StyleFix
                     // previous file and are applied before starting a new list.
                     if (filePath != currentFileName)
                     {
-                        if (lsab.Count > 0)
+                        if (saList.Count > 0)
                         {
                             ProcessFile(currentFileName, iTotalViolations, iViolationToBeFixed);
-                            lsab = new List<SAObject>();
+                            saList = new List<SAObject>();
                             Application.DoEvents();
                         }
                         iTotalViolations = 0;
@@ -194,13 +194,13 @@ namespace LorriLia.OpenSource.StyleFix
                         // gives 12.
                         lineNumber = Convert.ToInt32(saRecord[0].Substring(parenthesisPos + 1, saRecord[0].IndexOf(",") - parenthesisPos - 1));
                         saObject = new SAObject(filePath, saRecord[2].Trim(), lineNumber, saRecord[3].Trim());
-                        lsab.Add(saObject);
+                        saList.Add(saObject);
                     }
                 }
             }
 
             // The last file's warnings are applied here, as no later path change triggers it.
-            if (lsab.Count > 0)
+            if (saList.Count > 0)
             {
                 ProcessFile(currentFileName, iTotalViolations, iViolationToBeFixed);
                 Application.DoEvents();
@@ -241,7 +241,7 @@ namespace LorriLia.OpenSource.StyleFix
             }
 
             // A missing file gives empty content, yet the output is still written to that path.
-            StyleFix styleFix = new StyleFix(s, lsab, fileName);
+            StyleFix styleFix = new StyleFix(s, saList, fileName);
 
             StreamWriter sw = File.CreateText(filePath);
             sw.Write(styleFix.OutputFileContent());
