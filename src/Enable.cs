@@ -28,7 +28,7 @@ namespace LorriLia.OpenSource.StyleFix
                 doc.Load(projectPath);
                 XPathNavigator root = doc.DocumentElement.CreateNavigator();
                 root.MoveToNext();
-                root.MoveToFirstChild(); // first child is always ProjectGroup
+                root.MoveToFirstChild(); // first child is always PropertyGroup
 
                 bool foundStyleCop = false;
                 while (root.MoveToNext())

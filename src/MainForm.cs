@@ -102,7 +102,7 @@ namespace LorriLia.OpenSource.StyleFix
         private string GetInputString(string projectFileName)
         {
             Utility util = new Utility();
-            string selectedVersion = System.Environment.GetEnvironmentVariable("SystemRoot") + @"\Microsoft.Net\Framework\v2.0.50727";
+            string selectedVersion = Environment.GetEnvironmentVariable("SystemRoot") + @"\Microsoft.Net\Framework\v2.0.50727";
             // The build runs with the v2.0.50727 framework folder as the tools path and the
             // StyleCop target, and blocks until it returns its output.
             util.Run(selectedVersion, "msbuild.exe ", "\"" + projectFileName + "\" /t:StyleCop /p:MSBuildToolsPath=" + selectedVersion, true);
@@ -131,7 +131,7 @@ namespace LorriLia.OpenSource.StyleFix
             string input = GetInputString(txtFolder.Text);
 
             string line;
-            StringReader sr = new System.IO.StringReader(input);
+            StringReader sr = new StringReader(input);
 
             // clean the input array
             while ((line = sr.ReadLine()) != null)
@@ -265,7 +265,7 @@ namespace LorriLia.OpenSource.StyleFix
                 if (filesListBox.GetItemCheckState(i) == CheckState.Checked)
                 {
                     result = Enable.ModifyProjectFile(txtFolder.Text, (string)filesListBox.Items[i], false);
-                    txtOutput.Text += result + " Added: " + (string)filesListBox.Items[i] + Environment.NewLine;
+                    txtOutput.Text += result + " Added: " + filesListBox.Items[i] + Environment.NewLine;
                 }
             }
             IndeterminateCheckBoxes();
@@ -283,7 +283,7 @@ namespace LorriLia.OpenSource.StyleFix
                 if (filesListBox.GetItemChecked(i))
                 {
                     result = Enable.ModifyProjectFile(txtFolder.Text, (string)filesListBox.Items[i], true);
-                    txtOutput.Text += result + " Removed: " + (string)filesListBox.Items[i] + Environment.NewLine;
+                    txtOutput.Text += result + " Removed: " + filesListBox.Items[i] + Environment.NewLine;
                 }
             }
             IndeterminateCheckBoxes();

@@ -17,8 +17,7 @@ namespace LorriLia.OpenSource.StyleFix.Drivers
             Match matcher = re.Match(inputTrimPostfix);
             if (matcher.Success)
             {
-                string output = "{0}{1}{2}{0}    {3}";
-                inputTrimPostfix = string.Format(output, matcher.Groups[1].Value, matcher.Groups[2].Value, Environment.NewLine, matcher.Groups[3].Value.Trim());
+                inputTrimPostfix = string.Format("{0}{1}{2}{0}    {3}", matcher.Groups[1].Value, matcher.Groups[2].Value, Environment.NewLine, matcher.Groups[3].Value.Trim());
             }
 
             // Text ending in a brace: the brace moves to its own line, at the line's indentation.
@@ -27,9 +26,7 @@ namespace LorriLia.OpenSource.StyleFix.Drivers
             matcher = re.Match(inputTrimPostfix);
             if (matcher.Success)
             {
-
-                string output = "{0}{1}{2}{0}{3}";
-                inputTrimPostfix = string.Format(output, matcher.Groups[1].Value, matcher.Groups[2].Value, Environment.NewLine, matcher.Groups[3].Value);
+                inputTrimPostfix = string.Format("{0}{1}{2}{0}{3}", matcher.Groups[1].Value, matcher.Groups[2].Value, Environment.NewLine, matcher.Groups[3].Value);
             }
 
             return inputTrimPostfix;
