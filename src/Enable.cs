@@ -13,7 +13,7 @@ namespace LorriLia.OpenSource.StyleFix
 
         public static string ModifyProjectFile(string projectPath, string filePath, bool isExclude)
         {
-            folderPath = System.IO.Path.GetDirectoryName(projectPath);
+            folderPath = Path.GetDirectoryName(projectPath);
             // A read-only project is reported and left unchanged.
             if ((File.GetAttributes(projectPath) & FileAttributes.ReadOnly) != 0)
             {
